@@ -13,10 +13,11 @@ public class ShowAds : MonoBehaviour {
 	private InterstitialAd interstitial;
 
 	void Awake () {
+		AdRequest request = new AdRequest.Builder().Build();
 		banner = new BannerView(bannerId, AdSize.Banner, AdPosition.Bottom);
-		banner.LoadAd(new AdRequest.Builder().Build());
+		banner.LoadAd(request);
 		interstitial = new InterstitialAd(interstitialId);
-		interstitial.LoadAd(new AdRequest.Builder().Build());
+		interstitial.LoadAd(request);
 	}
 
 	public void ShowBanner () {

@@ -101,14 +101,16 @@ namespace UnityEngine
         static readonly List<string> scenes = new List<string>();
 
         public static string loadedLevelName { get; private set; } = "";
-        public static int loadedLevel { get; private set; }
+        public static int loadedLevel
+        {
+            get { return scenes.IndexOf(loadedLevelName); }
+        }
 
         public static void LoadLevel(string name)
         {
             if (!scenes.Contains(name))
                 scenes.Add(name);
             loadedLevelName = name;
-            loadedLevel = scenes.IndexOf(name);
             Debug.Log("Loaded level " + name);
         }
 
@@ -123,7 +125,6 @@ namespace UnityEngine
         }
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
     public class SpaceAttribute : Attribute
     {
         public SpaceAttribute(float height)
