@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Set when the bus reaches the end of its route. Static, so Start clears it for each level;
-/// otherwise a Restart after a loss would lose again at once.
+/// Set when the bus reaches the end of its route; soundScript clears it once the loss is handled.
+/// Static, so Start clears it for each level; otherwise a restarted level could lose at once.
 /// </summary>
 public class Busstation : MonoBehaviour {
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Loads a bottom banner and an interstitial once per level load. soundScript asks for the
-/// interstitial on every frame after a level ends, so it shows only while it is loaded.
+/// interstitial on pause and when a level ends, so it shows only while it is loaded.
 /// </summary>
 public class ShowAds : MonoBehaviour {
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -88,8 +89,8 @@ public class soundScript : MonoBehaviour {
         {
             time -= Time.deltaTime;
         }
-        // Once time reaches zero it stays at 0, so this block runs again on every later frame.
-        if (time <= 0)
+        // Time stays at 0 once it gets there; clearing checkTime makes this block run once.
+        if (time <= 0 && checkTime == true)
         {
             time = 0;
             checkTime = false;
@@ -117,9 +118,11 @@ public class soundScript : MonoBehaviour {
             Time.timeScale = 0;
             gameplay.SetActive(false);
 
+            allbuses.SetActive(false);
             extracamera.SetActive(true);
             gameover.SetActive(true);
             adds.ShowInterstitial();
+            Busstation.busEndReached = false;
         }
         // Win handling; passangerreached is cleared at the end, so this block runs once per win.
         if (ExitBus.passangerreached == true)
@@ -293,11 +296,11 @@ public class soundScript : MonoBehaviour {
     {
         Time.timeScale = 1;
         string levelString = PlayerPrefs.GetString("PlayLevel");
-       float levelnumber= float.Parse(levelString);
+       float levelnumber= float.Parse(levelString, CultureInfo.InvariantCulture);
         float numberlev=levelnumber + 0.1f;
-        string nextLevelString=string.Empty+numberlev;
+        string nextLevelString=string.Empty+numberlev.ToString(CultureInfo.InvariantCulture);
         PlayerPrefs.SetString("PlayLevel",nextLevelString);
         print(PlayerPrefs.GetString("PlayLevel"));
-        Application.LoadLevel("Level"+numberlev);
+        Application.LoadLevel("Level"+numberlev.ToString(CultureInfo.InvariantCulture));
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -95,6 +96,10 @@ public class GameTests
         Assert.True(level.gameover.activeSelf);
         Assert.Equal(0, Time.timeScale);
         Assert.Equal("0", level.timer.text);
+        // Main Menu restores the time scale; a later frame of the lost level must not stop it again.
+        level.OnClickMainMenue();
+        Frame(level, 1);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Theory]
@@ -109,6 +114,10 @@ public class GameTests
         Frame(level, 1);
 
         Assert.Equal(gameover, level.gameover.activeSelf);
+        level.OnClickMainMenue();
+        Frame(level, 1);
+        Assert.Equal(1, Time.timeScale);
+        Assert.Equal(!gameover, level.allbuses.activeSelf);
         // The flags are static: a restarted level must not lose at once.
         level = StartLevel("Level1.2", 120);
         Frame(level, 1);
@@ -143,15 +152,24 @@ public class GameTests
         Assert.False(level.soundof.activeSelf);
     }
 
-    [Fact]
-    public void NextLoadsTheFollowingLevel()
+    // A device whose culture writes a decimal comma still reads and writes PlayLevel as "1.2".
+    [Theory]
+    [InlineData("en-US")]
+    [InlineData("de-DE")]
+    public void NextLoadsTheFollowingLevel(string culture)
     {
-        PlayerPrefs.SetString("PlayLevel", "1.2");
-        soundScript level = StartLevel("Level1.2", 120);
-        level.OnclickNext();
+        CultureInfo deviceCulture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo(culture);
+        try
+        {
+            PlayerPrefs.SetString("PlayLevel", "1.2");
+            soundScript level = StartLevel("Level1.2", 120);
+            level.OnclickNext();
 
-        Assert.Equal("1.3", PlayerPrefs.GetString("PlayLevel"));
-        Assert.Equal("Level1.3", Application.loadedLevelName);
+            Assert.Equal("1.3", PlayerPrefs.GetString("PlayLevel"));
+            Assert.Equal("Level1.3", Application.loadedLevelName);
+        }
+        finally { CultureInfo.CurrentCulture = deviceCulture; }
     }
 
     [Fact]
