@@ -298,9 +298,9 @@ public class soundScript : MonoBehaviour {
         string levelString = PlayerPrefs.GetString("PlayLevel");
        float levelnumber= float.Parse(levelString, CultureInfo.InvariantCulture);
         float numberlev=levelnumber + 0.1f;
-        string nextLevelString=string.Empty+numberlev.ToString(CultureInfo.InvariantCulture);
+        string nextLevelString=numberlev.ToString(CultureInfo.InvariantCulture);
         PlayerPrefs.SetString("PlayLevel",nextLevelString);
         print(PlayerPrefs.GetString("PlayLevel"));
-        Application.LoadLevel("Level"+numberlev.ToString(CultureInfo.InvariantCulture));
+        Application.LoadLevel("Level"+nextLevelString);
     }
 }

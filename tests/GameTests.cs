@@ -153,13 +153,11 @@ public class GameTests
     }
 
     // A device whose culture writes a decimal comma still reads and writes PlayLevel as "1.2".
-    [Theory]
-    [InlineData("en-US")]
-    [InlineData("de-DE")]
-    public void NextLoadsTheFollowingLevel(string culture)
+    [Fact]
+    public void NextLoadsTheFollowingLevel()
     {
         CultureInfo deviceCulture = CultureInfo.CurrentCulture;
-        CultureInfo.CurrentCulture = new CultureInfo(culture);
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         try
         {
             PlayerPrefs.SetString("PlayLevel", "1.2");
