@@ -296,9 +296,9 @@ public class soundScript : MonoBehaviour {
     {
         Time.timeScale = 1;
         string levelString = PlayerPrefs.GetString("PlayLevel");
-       float levelnumber= float.Parse(levelString, CultureInfo.InvariantCulture);
-        float numberlev=levelnumber + 0.1f;
-        string nextLevelString=numberlev.ToString(CultureInfo.InvariantCulture);
+       float levelNumber= float.Parse(levelString, CultureInfo.InvariantCulture);
+        float nextLevelNumber=levelNumber + 0.1f;
+        string nextLevelString=nextLevelNumber.ToString(CultureInfo.InvariantCulture);
         PlayerPrefs.SetString("PlayLevel",nextLevelString);
         print(PlayerPrefs.GetString("PlayLevel"));
         Application.LoadLevel("Level"+nextLevelString);
